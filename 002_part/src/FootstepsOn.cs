@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class FootstepsOn : MonoBehaviour {
+	void Start () {
+	}
+	
+	void Update () {
+	}
+}
