@@ -1,6 +1,10 @@
 using UnityEngine;
 
 public partial class RunAndCrouch : MonoBehaviour {
+	public float walkSpeed, crchSpeed, runSpeed;
+	private CharacterMotor chMotor;
+	private Transform tr;
+	private float dist;
 	
 	public RunAndCrouch()
 	{
