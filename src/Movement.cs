@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class Movement : MonoBehaviour {
+public class Movement : MonoBehaviour {
 	public float boostTimer, coolDownTimer, movementSpeed, multiplyer;
 	private float _boostTimer, _coolDownTimer;
 	private bool done;

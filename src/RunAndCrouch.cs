@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public partial class RunAndCrouch : MonoBehaviour {
+public class RunAndCrouch : MonoBehaviour {
 	public float walkSpeed, crchSpeed, runSpeed;
 	private CharacterMotor chMotor;
 	private Transform tr;
